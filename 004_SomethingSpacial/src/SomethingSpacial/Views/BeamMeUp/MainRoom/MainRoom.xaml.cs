@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace SomethingSpacial.Views.BeamMeUp.MainRoom
+{
+    public partial class MainRoom : UserControl
+    {   
+        public MainRoom()
+        {
+            // Named text blocks stay null until this loads the XAML.
+            InitializeComponent();
+        }
+    }
+}

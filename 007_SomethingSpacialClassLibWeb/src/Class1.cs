@@ -1,0 +1,7 @@
+namespace SomethingSpacialClassLib.Web
+{
+    public class Class1 {
+
+        public Class1() { }
+    }
+}
