@@ -112,6 +112,38 @@ namespace SomethingSpacialClassLib.Web
             }
         }
         private ObjectQuery<UserGroups> _UserGroups;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectQuery<EventFeedbacks> EventFeedbacks
+        {
+            get
+            {
+                if ((_EventFeedbacks == null))
+                {
+                    _EventFeedbacks = base.CreateQuery<EventFeedbacks>("[EventFeedbacks]");
+                }
+                return _EventFeedbacks;
+            }
+        }
+        private ObjectQuery<EventFeedbacks> _EventFeedbacks;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectQuery<Jobs> Jobs
+        {
+            get
+            {
+                if ((_Jobs == null))
+                {
+                    _Jobs = base.CreateQuery<Jobs>("[Jobs]");
+                }
+                return _Jobs;
+            }
+        }
+        private ObjectQuery<Jobs> _Jobs;
 
         #endregion
         #region AddTo Methods
@@ -146,6 +178,22 @@ namespace SomethingSpacialClassLib.Web
         public void AddToUserGroups(UserGroups userGroups)
         {
             base.AddObject("UserGroups", userGroups);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the EventFeedbacks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToEventFeedbacks(EventFeedbacks eventFeedbacks)
+        {
+            base.AddObject("EventFeedbacks", eventFeedbacks);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Jobs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToJobs(Jobs jobs)
+        {
+            base.AddObject("Jobs", jobs);
         }
 
         #endregion

@@ -3,6 +3,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 
+[assembly: EdmSchemaAttribute()]
+
 namespace SomethingSpacialClassLib.Web
 {
     #region Entities
@@ -1260,6 +1262,545 @@ namespace SomethingSpacialClassLib.Web
             #endregion
 
             private UserGroupsMetadata()
+            {
+            }
+        }
+    }
+    
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="SomethingSpacialModel", Name="EventFeedbacks")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    [MetadataTypeAttribute(typeof(EventFeedbacks.EventFeedbacksMetadata))]
+    public partial class EventFeedbacks : EntityObject
+    {
+        #region Factory Method
+        
+        /// <summary>
+        /// Create a new EventFeedbacks object.
+        /// </summary>
+        /// <param name="eFB_ID">Initial value of the EFB_ID property.</param>
+        /// <param name="eFB_EventID">Initial value of the EFB_EventID property.</param>
+        public static EventFeedbacks CreateEventFeedbacks(global::System.Int32 eFB_ID, global::System.Int32 eFB_EventID)
+        {
+            EventFeedbacks eventFeedbacks = new EventFeedbacks();
+            eventFeedbacks.EFB_ID = eFB_ID;
+            eventFeedbacks.EFB_EventID = eFB_EventID;
+            return eventFeedbacks;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+        
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 EFB_ID
+        {
+            get
+            {
+                return _EFB_ID;
+            }
+            set
+            {
+                this.OnEFB_IDChanging(value);
+                this.ReportPropertyChanging("EFB_ID");
+                _EFB_ID = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("EFB_ID");
+                this.OnEFB_IDChanged();
+            }
+        }
+        private global::System.Int32 _EFB_ID;
+        partial void OnEFB_IDChanging(global::System.Int32 value);
+        partial void OnEFB_IDChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 EFB_EventID
+        {
+            get
+            {
+                return _EFB_EventID;
+            }
+            set
+            {
+                this.OnEFB_EventIDChanging(value);
+                this.ReportPropertyChanging("EFB_EventID");
+                _EFB_EventID = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("EFB_EventID");
+                this.OnEFB_EventIDChanged();
+            }
+        }
+        private global::System.Int32 _EFB_EventID;
+        partial void OnEFB_EventIDChanging(global::System.Int32 value);
+        partial void OnEFB_EventIDChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute()]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> EFB_DateTime
+        {
+            get
+            {
+                return _EFB_DateTime;
+            }
+            set
+            {
+                this.OnEFB_DateTimeChanging(value);
+                this.ReportPropertyChanging("EFB_DateTime");
+                _EFB_DateTime = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("EFB_DateTime");
+                this.OnEFB_DateTimeChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _EFB_DateTime;
+        partial void OnEFB_DateTimeChanging(Nullable<global::System.DateTime> value);
+        partial void OnEFB_DateTimeChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute()]
+        [DataMemberAttribute()]
+        public global::System.String EFB_UserID
+        {
+            get
+            {
+                return _EFB_UserID;
+            }
+            set
+            {
+                this.OnEFB_UserIDChanging(value);
+                this.ReportPropertyChanging("EFB_UserID");
+                _EFB_UserID = StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("EFB_UserID");
+                this.OnEFB_UserIDChanged();
+            }
+        }
+        private global::System.String _EFB_UserID;
+        partial void OnEFB_UserIDChanging(global::System.String value);
+        partial void OnEFB_UserIDChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute()]
+        [DataMemberAttribute()]
+        public global::System.String EFB_FeedbackType
+        {
+            get
+            {
+                return _EFB_FeedbackType;
+            }
+            set
+            {
+                this.OnEFB_FeedbackTypeChanging(value);
+                this.ReportPropertyChanging("EFB_FeedbackType");
+                _EFB_FeedbackType = StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("EFB_FeedbackType");
+                this.OnEFB_FeedbackTypeChanged();
+            }
+        }
+        private global::System.String _EFB_FeedbackType;
+        partial void OnEFB_FeedbackTypeChanging(global::System.String value);
+        partial void OnEFB_FeedbackTypeChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute()]
+        [DataMemberAttribute()]
+        public global::System.String EFB_FeedbackContent
+        {
+            get
+            {
+                return _EFB_FeedbackContent;
+            }
+            set
+            {
+                this.OnEFB_FeedbackContentChanging(value);
+                this.ReportPropertyChanging("EFB_FeedbackContent");
+                _EFB_FeedbackContent = StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("EFB_FeedbackContent");
+                this.OnEFB_FeedbackContentChanged();
+            }
+        }
+        private global::System.String _EFB_FeedbackContent;
+        partial void OnEFB_FeedbackContentChanging(global::System.String value);
+        partial void OnEFB_FeedbackContentChanged();
+
+        #endregion
+
+        /// <summary>
+        /// There are no comments for EventFeedbacksMetadata in the schema.
+        /// </summary>
+        internal sealed class EventFeedbacksMetadata
+        {
+            #region Primitive Properties
+    
+            /// <summary>
+            /// There are no comments for EFB_DateTime in the schema.
+            /// </summary>
+            public Nullable<global::System.DateTime> EFB_DateTime;
+    
+            /// <summary>
+            /// There are no comments for EFB_EventID in the schema.
+            /// </summary>
+            public global::System.Int32 EFB_EventID;
+    
+            /// <summary>
+            /// There are no comments for EFB_FeedbackContent in the schema.
+            /// </summary>
+            public global::System.String EFB_FeedbackContent;
+    
+            /// <summary>
+            /// There are no comments for EFB_FeedbackType in the schema.
+            /// </summary>
+            public global::System.String EFB_FeedbackType;
+    
+            /// <summary>
+            /// There are no comments for EFB_ID in the schema.
+            /// </summary>
+            public global::System.Int32 EFB_ID;
+    
+            /// <summary>
+            /// There are no comments for EFB_UserID in the schema.
+            /// </summary>
+            public global::System.String EFB_UserID;
+
+            #endregion
+
+            private EventFeedbacksMetadata()
+            {
+            }
+        }
+    }
+    
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="SomethingSpacialModel", Name="Jobs")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    [MetadataTypeAttribute(typeof(Jobs.JobsMetadata))]
+    public partial class Jobs : EntityObject
+    {
+        #region Factory Method
+        
+        /// <summary>
+        /// Create a new Jobs object.
+        /// </summary>
+        /// <param name="jOB_Id">Initial value of the JOB_Id property.</param>
+        /// <param name="jOB_Title">Initial value of the JOB_Title property.</param>
+        /// <param name="jOB_Description">Initial value of the JOB_Description property.</param>
+        /// <param name="jOB_PostDate">Initial value of the JOB_PostDate property.</param>
+        /// <param name="jOB_ExpirationDate">Initial value of the JOB_ExpirationDate property.</param>
+        /// <param name="jOB_ContactFirstName">Initial value of the JOB_ContactFirstName property.</param>
+        /// <param name="jOB_ContactLastName">Initial value of the JOB_ContactLastName property.</param>
+        /// <param name="jOB_ContactEmail">Initial value of the JOB_ContactEmail property.</param>
+        /// <param name="jOB_ContactPhone">Initial value of the JOB_ContactPhone property.</param>
+        public static Jobs CreateJobs(global::System.Int32 jOB_Id, global::System.String jOB_Title, global::System.String jOB_Description, global::System.DateTime jOB_PostDate, global::System.DateTime jOB_ExpirationDate, global::System.String jOB_ContactFirstName, global::System.String jOB_ContactLastName, global::System.String jOB_ContactEmail, global::System.String jOB_ContactPhone)
+        {
+            Jobs jobs = new Jobs();
+            jobs.JOB_Id = jOB_Id;
+            jobs.JOB_Title = jOB_Title;
+            jobs.JOB_Description = jOB_Description;
+            jobs.JOB_PostDate = jOB_PostDate;
+            jobs.JOB_ExpirationDate = jOB_ExpirationDate;
+            jobs.JOB_ContactFirstName = jOB_ContactFirstName;
+            jobs.JOB_ContactLastName = jOB_ContactLastName;
+            jobs.JOB_ContactEmail = jOB_ContactEmail;
+            jobs.JOB_ContactPhone = jOB_ContactPhone;
+            return jobs;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+        
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 JOB_Id
+        {
+            get
+            {
+                return _JOB_Id;
+            }
+            set
+            {
+                this.OnJOB_IdChanging(value);
+                this.ReportPropertyChanging("JOB_Id");
+                _JOB_Id = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("JOB_Id");
+                this.OnJOB_IdChanged();
+            }
+        }
+        private global::System.Int32 _JOB_Id;
+        partial void OnJOB_IdChanging(global::System.Int32 value);
+        partial void OnJOB_IdChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_Title
+        {
+            get
+            {
+                return _JOB_Title;
+            }
+            set
+            {
+                this.OnJOB_TitleChanging(value);
+                this.ReportPropertyChanging("JOB_Title");
+                _JOB_Title = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_Title");
+                this.OnJOB_TitleChanged();
+            }
+        }
+        private global::System.String _JOB_Title;
+        partial void OnJOB_TitleChanging(global::System.String value);
+        partial void OnJOB_TitleChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_Description
+        {
+            get
+            {
+                return _JOB_Description;
+            }
+            set
+            {
+                this.OnJOB_DescriptionChanging(value);
+                this.ReportPropertyChanging("JOB_Description");
+                _JOB_Description = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_Description");
+                this.OnJOB_DescriptionChanged();
+            }
+        }
+        private global::System.String _JOB_Description;
+        partial void OnJOB_DescriptionChanging(global::System.String value);
+        partial void OnJOB_DescriptionChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime JOB_PostDate
+        {
+            get
+            {
+                return _JOB_PostDate;
+            }
+            set
+            {
+                this.OnJOB_PostDateChanging(value);
+                this.ReportPropertyChanging("JOB_PostDate");
+                _JOB_PostDate = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("JOB_PostDate");
+                this.OnJOB_PostDateChanged();
+            }
+        }
+        private global::System.DateTime _JOB_PostDate;
+        partial void OnJOB_PostDateChanging(global::System.DateTime value);
+        partial void OnJOB_PostDateChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime JOB_ExpirationDate
+        {
+            get
+            {
+                return _JOB_ExpirationDate;
+            }
+            set
+            {
+                this.OnJOB_ExpirationDateChanging(value);
+                this.ReportPropertyChanging("JOB_ExpirationDate");
+                _JOB_ExpirationDate = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("JOB_ExpirationDate");
+                this.OnJOB_ExpirationDateChanged();
+            }
+        }
+        private global::System.DateTime _JOB_ExpirationDate;
+        partial void OnJOB_ExpirationDateChanging(global::System.DateTime value);
+        partial void OnJOB_ExpirationDateChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_ContactFirstName
+        {
+            get
+            {
+                return _JOB_ContactFirstName;
+            }
+            set
+            {
+                this.OnJOB_ContactFirstNameChanging(value);
+                this.ReportPropertyChanging("JOB_ContactFirstName");
+                _JOB_ContactFirstName = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_ContactFirstName");
+                this.OnJOB_ContactFirstNameChanged();
+            }
+        }
+        private global::System.String _JOB_ContactFirstName;
+        partial void OnJOB_ContactFirstNameChanging(global::System.String value);
+        partial void OnJOB_ContactFirstNameChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_ContactLastName
+        {
+            get
+            {
+                return _JOB_ContactLastName;
+            }
+            set
+            {
+                this.OnJOB_ContactLastNameChanging(value);
+                this.ReportPropertyChanging("JOB_ContactLastName");
+                _JOB_ContactLastName = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_ContactLastName");
+                this.OnJOB_ContactLastNameChanged();
+            }
+        }
+        private global::System.String _JOB_ContactLastName;
+        partial void OnJOB_ContactLastNameChanging(global::System.String value);
+        partial void OnJOB_ContactLastNameChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_ContactEmail
+        {
+            get
+            {
+                return _JOB_ContactEmail;
+            }
+            set
+            {
+                this.OnJOB_ContactEmailChanging(value);
+                this.ReportPropertyChanging("JOB_ContactEmail");
+                _JOB_ContactEmail = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_ContactEmail");
+                this.OnJOB_ContactEmailChanged();
+            }
+        }
+        private global::System.String _JOB_ContactEmail;
+        partial void OnJOB_ContactEmailChanging(global::System.String value);
+        partial void OnJOB_ContactEmailChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String JOB_ContactPhone
+        {
+            get
+            {
+                return _JOB_ContactPhone;
+            }
+            set
+            {
+                this.OnJOB_ContactPhoneChanging(value);
+                this.ReportPropertyChanging("JOB_ContactPhone");
+                _JOB_ContactPhone = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("JOB_ContactPhone");
+                this.OnJOB_ContactPhoneChanged();
+            }
+        }
+        private global::System.String _JOB_ContactPhone;
+        partial void OnJOB_ContactPhoneChanging(global::System.String value);
+        partial void OnJOB_ContactPhoneChanged();
+
+        #endregion
+
+        /// <summary>
+        /// There are no comments for JobsMetadata in the schema.
+        /// </summary>
+        internal sealed class JobsMetadata
+        {
+            #region Primitive Properties
+    
+            /// <summary>
+            /// There are no comments for JOB_ContactEmail in the schema.
+            /// </summary>
+            public global::System.String JOB_ContactEmail;
+    
+            /// <summary>
+            /// There are no comments for JOB_ContactFirstName in the schema.
+            /// </summary>
+            public global::System.String JOB_ContactFirstName;
+    
+            /// <summary>
+            /// There are no comments for JOB_ContactLastName in the schema.
+            /// </summary>
+            public global::System.String JOB_ContactLastName;
+    
+            /// <summary>
+            /// There are no comments for JOB_ContactPhone in the schema.
+            /// </summary>
+            public global::System.String JOB_ContactPhone;
+    
+            /// <summary>
+            /// There are no comments for JOB_Description in the schema.
+            /// </summary>
+            public global::System.String JOB_Description;
+    
+            /// <summary>
+            /// There are no comments for JOB_ExpirationDate in the schema.
+            /// </summary>
+            public global::System.DateTime JOB_ExpirationDate;
+    
+            /// <summary>
+            /// There are no comments for JOB_Id in the schema.
+            /// </summary>
+            public global::System.Int32 JOB_Id;
+    
+            /// <summary>
+            /// There are no comments for JOB_PostDate in the schema.
+            /// </summary>
+            public global::System.DateTime JOB_PostDate;
+    
+            /// <summary>
+            /// There are no comments for JOB_Title in the schema.
+            /// </summary>
+            public global::System.String JOB_Title;
+
+            #endregion
+
+            private JobsMetadata()
             {
             }
         }

@@ -17,6 +17,16 @@ namespace SomethingSpacialClassLib.Web
             return this.ObjectContext.Events;
         }
 
+        public IQueryable<Events> GetEventLatest()
+        {
+            return this.ObjectContext.Events.OrderByDescending(e => e.EVT_Start_Date).Take(1);
+        }
+
+        public IQueryable<Events> GetEventsPrevious()
+        {
+            return this.ObjectContext.Events.OrderByDescending(e => e.EVT_Start_Date);
+        }
+
         public void InsertEvents(Events events)
         {
             this.ObjectContext.AddToEvents(events);
@@ -98,6 +108,11 @@ namespace SomethingSpacialClassLib.Web
             return this.ObjectContext.UserGroups;
         }
 
+        public IQueryable<UserGroups> GetUserGroupsFirst()
+        {
+            return this.ObjectContext.UserGroups.OrderByDescending(e => e.UG_Id).Take(1);
+        }
+
         public void InsertUserGroups(UserGroups userGroups)
         {
             this.ObjectContext.AddToUserGroups(userGroups);
@@ -118,6 +133,72 @@ namespace SomethingSpacialClassLib.Web
                 this.ObjectContext.Attach(userGroups);
             }
             this.ObjectContext.DeleteObject(userGroups);
+        }
+
+        public IQueryable<EventFeedbacks> GetEventFeedbacks()
+        {
+            return this.ObjectContext.EventFeedbacks;
+        }
+
+        public IQueryable<EventFeedbacks> GetAllEventFeedbacks(int EventID)
+        {
+            return this.ObjectContext.EventFeedbacks.Where(e => e.EFB_EventID == EventID);
+        }
+
+        public IQueryable<EventFeedbacks> GetAllEventFeedbacksFromId(int EventID, int Id)
+        {
+            return this.ObjectContext.EventFeedbacks.Where(e => e.EFB_EventID == EventID && e.EFB_ID > Id);
+        }
+
+        public IQueryable<EventFeedbacks> GetEventFeedbacksLatest(int EventID)
+        {
+            return this.ObjectContext.EventFeedbacks.Where(e => e.EFB_EventID == EventID).OrderByDescending(e => e.EFB_DateTime);
+        }
+
+        public IQueryable<EventFeedbacks> GetEventFeedbacksNext(int EventFeedbackID)
+        {
+            return this.ObjectContext.EventFeedbacks.Where(e => e.EFB_ID > EventFeedbackID).OrderBy(e => e.EFB_ID);
+        }
+
+        public void InsertEventFeedbacks(EventFeedbacks eventFeedbacks)
+        {
+            this.ObjectContext.AddToEventFeedbacks(eventFeedbacks);
+        }
+
+        public void UpdateEventFeedbacks(EventFeedbacks currentEventFeedbacks)
+        {
+            if ((currentEventFeedbacks.EntityState == EntityState.Detached))
+            {
+                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentEventFeedbacks, this.ChangeSet.GetOriginal(currentEventFeedbacks));
+            }
+        }
+
+        public void DeleteEventFeedbacks(EventFeedbacks eventFeedbacks)
+        {
+            if ((eventFeedbacks.EntityState == EntityState.Detached))
+            {
+                this.ObjectContext.Attach(eventFeedbacks);
+            }
+            this.ObjectContext.DeleteObject(eventFeedbacks);
+        }
+
+        public IQueryable<Jobs> GetJobs()
+        {
+            return this.ObjectContext.Jobs;
+        }
+
+        public void InsertJobs(Jobs jobs)
+        {
+            this.ObjectContext.AddToJobs(jobs);
+        }
+
+        public void DeleteJobs(Jobs jobs)
+        {
+            if ((jobs.EntityState == EntityState.Detached))
+            {
+                this.ObjectContext.Attach(jobs);
+            }
+            this.ObjectContext.DeleteObject(jobs);
         }
     }
 }

@@ -1,0 +1,70 @@
+-- Makes the SQLite database of SomethingSpacialEntities (start.sh: sqlite3 App_Data/SomethingSpacial.db < SomethingSpacial.sql).
+
+CREATE TABLE Events (
+    EVT_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EVT_Location INTEGER NOT NULL,
+    EVT_Name NVARCHAR(100) NOT NULL,
+    EVT_Start_Date DATETIME NOT NULL,
+    EVT_End_Date DATETIME NOT NULL,
+    EVT_Description NVARCHAR(1000) NOT NULL,
+    EVT_Image NVARCHAR(255) NOT NULL,
+    EVT_RegistrationUrl NVARCHAR(255) NOT NULL,
+    EVT_UserGroup INTEGER NOT NULL
+);
+
+CREATE TABLE Locations (
+    LOC_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    LOC_Name NVARCHAR(50),
+    LOC_StreetAddress1 NVARCHAR(255),
+    LOC_StreetAddress2 NVARCHAR(255),
+    LOC_Comments NVARCHAR(255),
+    LOC_City NVARCHAR(30),
+    LOC_State NVARCHAR(2),
+    LOC_Postalcode NVARCHAR(10),
+    LOC_Country NVARCHAR(20),
+    LOC_Lat NVARCHAR(20),
+    LOC_Long NVARCHAR(20)
+);
+
+CREATE TABLE Sponsors (
+    SPN_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    SPN_Name NVARCHAR(100) NOT NULL,
+    SPN_Description NVARCHAR(1000) NOT NULL,
+    SPN_URL NVARCHAR(100) NOT NULL,
+    SPN_IsActive BIT NOT NULL,
+    SPN_LogoFilename NVARCHAR(50) NOT NULL
+);
+
+CREATE TABLE UserGroups (
+    UG_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    UG_Name NVARCHAR(50) NOT NULL,
+    UG_Description NVARCHAR(1000) NOT NULL,
+    UG_ContactName NVARCHAR(150) NOT NULL,
+    UG_ContactEmail NVARCHAR(50),
+    UG_URL NVARCHAR(100) NOT NULL,
+    UG_NewsFeedSource NVARCHAR(100) NOT NULL,
+    UG_TweetSource NVARCHAR(50) NOT NULL,
+    UG_Facebook NVARCHAR(50) NOT NULL,
+    UG_EmailList NVARCHAR(100) NOT NULL
+);
+
+CREATE TABLE EventFeedbacks (
+    EFB_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    EFB_EventID INTEGER NOT NULL,
+    EFB_DateTime DATETIME,
+    EFB_UserID NVARCHAR(100),
+    EFB_FeedbackType NVARCHAR(10),
+    EFB_FeedbackContent NVARCHAR(500)
+);
+
+CREATE TABLE Jobs (
+    JOB_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    JOB_Title NVARCHAR(50) NOT NULL,
+    JOB_Description NVARCHAR(1000) NOT NULL,
+    JOB_PostDate DATETIME NOT NULL,
+    JOB_ExpirationDate DATETIME NOT NULL,
+    JOB_ContactFirstName NVARCHAR(30) NOT NULL,
+    JOB_ContactLastName NVARCHAR(50) NOT NULL,
+    JOB_ContactEmail NVARCHAR(100) NOT NULL,
+    JOB_ContactPhone NVARCHAR(10) NOT NULL
+);
