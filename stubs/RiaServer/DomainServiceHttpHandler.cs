@@ -172,15 +172,19 @@ namespace System.Web.Ria
             }
         }
 
-        // The exception's message and those of its inner exceptions (a store error sits inside EF's).
+        // The messages of the exception and its inner exceptions (a store error sits inside EF's),
+        // leaving out reflection's wrappers.
         private static string Message(Exception e)
         {
-            string message = e.Message;
-            for (Exception inner = e.InnerException; inner != null; inner = inner.InnerException)
+            List<string> messages = new List<string>();
+            for (; e != null; e = e.InnerException)
             {
-                message += " " + inner.Message;
+                if (!(e is TargetInvocationException))
+                {
+                    messages.Add(e.Message);
+                }
             }
-            return message;
+            return string.Join(" ", messages);
         }
 
         private sealed class OperationNotFoundException : Exception
