@@ -12,7 +12,7 @@ RUN="$ROOT/.run/$PORT"
 mkdir -p "$RUN/tmp" "$SITE/App_Data"
 
 # The database is made from the schema when it is missing.
-if [ ! -f "$SITE/App_Data/SomethingSpacial.db" ]; then
+if [ ! -s "$SITE/App_Data/SomethingSpacial.db" ]; then
     sqlite3 "$SITE/App_Data/SomethingSpacial.db" < "$ROOT/007_SomethingSpacialClassLibWeb/src/SomethingSpacial.sql"
 fi
 if [ -n "$DEFAULT_NEWS_RSS" ]; then

@@ -31,7 +31,7 @@ namespace System.Windows.Ria.Services
     public sealed class DomainServiceFault
     {
         /// <summary>The HTTP status the server answered with.</summary>
-        public int ErrorCode { get; set; }
+        internal int ErrorCode { get; set; }
 
         public string ErrorMessage { get; set; }
     }

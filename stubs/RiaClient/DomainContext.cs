@@ -88,7 +88,7 @@ namespace System.Windows.Ria
         /// <summary>Makes a query of the server's operation of that name with these arguments.</summary>
         protected EntityQuery<TEntity> CreateQuery<TEntity>(string queryName, IDictionary<string, object> parameters, bool hasSideEffects, bool isComposable) where TEntity : Entity
         {
-            return new EntityQuery<TEntity>(this, queryName, parameters, hasSideEffects, isComposable);
+            return new EntityQuery<TEntity>(queryName, parameters);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace System.Windows.Ria
                 throw new ArgumentNullException("query");
             }
             EntitySet entitySet = this.EntityContainer.GetEntitySet(typeof(TEntity));
-            LoadOperation operation = new LoadOperation(query.QueryName);
+            LoadOperation operation = new LoadOperation();
             Task.Run(() =>
             {
                 QueryResult<TEntity> result = null;
@@ -158,7 +158,6 @@ namespace System.Windows.Ria
                 this.isSubmitting = true;
             }
             SubmitOperation operation = new SubmitOperation();
-            operation.ChangeSet = changeSet;
             Task.Run(() =>
             {
                 List<ChangeSetEntry> results = null;

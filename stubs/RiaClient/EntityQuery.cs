@@ -7,25 +7,16 @@ namespace System.Windows.Ria
 
     public sealed class EntityQuery<TEntity> where TEntity : Entity
     {
-        internal EntityQuery(DomainContext domainContext, string queryName, IDictionary<string, object> parameters, bool hasSideEffects, bool isComposable)
+        internal EntityQuery(string queryName, IDictionary<string, object> parameters)
         {
-            this.DomainContext = domainContext;
             this.QueryName = queryName;
             this.Parameters = parameters == null ? new Dictionary<string, object>() : new Dictionary<string, object>(parameters);
-            this.HasSideEffects = hasSideEffects;
-            this.IsComposable = isComposable;
         }
 
-        public DomainContext DomainContext { get; private set; }
-
         /// <summary>The server's query operation, e.g. GetAllEventFeedbacks.</summary>
-        public string QueryName { get; private set; }
+        internal string QueryName { get; private set; }
 
         /// <summary>The arguments by the operation's parameter names; empty for none.</summary>
-        public IDictionary<string, object> Parameters { get; private set; }
-
-        public bool HasSideEffects { get; private set; }
-
-        public bool IsComposable { get; private set; }
+        internal IDictionary<string, object> Parameters { get; private set; }
     }
 }

@@ -89,13 +89,10 @@ namespace System.Windows.Ria
 
     public sealed class LoadOperation : OperationBase
     {
-        internal LoadOperation(string queryName)
+        internal LoadOperation()
         {
-            this.QueryName = queryName;
             this.Entities = new Entity[0];
         }
-
-        public string QueryName { get; private set; }
 
         /// <summary>The loaded entities, as the instances their entity set tracks.</summary>
         public IEnumerable<Entity> Entities { get; internal set; }
@@ -105,10 +102,6 @@ namespace System.Windows.Ria
     {
         internal SubmitOperation()
         {
-            this.ChangeSet = new ChangeSetEntry[0];
         }
-
-        /// <summary>The entries that were sent.</summary>
-        public IEnumerable<ChangeSetEntry> ChangeSet { get; internal set; }
     }
 }
