@@ -103,29 +103,12 @@ namespace System.Windows.Ria
             }
             EntitySet entitySet = this.EntityContainer.GetEntitySet(typeof(TEntity));
             LoadOperation operation = new LoadOperation();
-            Task.Run(() =>
+            this.Run(operation, () => this.DomainClient.Query(query), result =>
             {
-                QueryResult<TEntity> result = null;
-                Exception error = null;
-                try
+                if (result != null)
                 {
-                    result = this.DomainClient.Query(query);
+                    operation.Entities = result.RootResults.Select(e => entitySet.Merge(e)).ToList();
                 }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                operation.Dispatch(() =>
-                {
-                    if (result != null)
-                    {
-                        lock (this.EntityContainer.SyncRoot)
-                        {
-                            operation.Entities = result.RootResults.Select(e => entitySet.Merge(e)).ToList();
-                        }
-                    }
-                    operation.Complete(error);
-                });
             });
             return operation;
         }
@@ -158,13 +141,42 @@ namespace System.Windows.Ria
                 this.isSubmitting = true;
             }
             SubmitOperation operation = new SubmitOperation();
+            this.Run(operation, () => changeSet.Count == 0 ? new List<ChangeSetEntry>() : this.DomainClient.Submit(changeSet).ToList(), results =>
+            {
+                if (results != null)
+                {
+                    foreach (ChangeSetEntry sent in changeSet)
+                    {
+                        ChangeSetEntry saved = results.FirstOrDefault(r => r.Id == sent.Id);
+                        EntitySet entitySet = this.EntityContainer.GetEntitySet(sent.Entity.GetType());
+                        if (sent.Operation == EntityOperationType.Delete)
+                        {
+                            entitySet.AcceptDeleted(sent.Entity);
+                        }
+                        else
+                        {
+                            entitySet.AcceptSaved(sent.Entity, saved == null ? null : saved.Entity);
+                        }
+                    }
+                }
+                this.isSubmitting = false;
+            });
+            return operation;
+        }
+
+        /// <summary>
+        /// Sends on a worker thread; when the answer is in, takes it in (null if sending failed) under the
+        /// container's lock and completes the operation, both where the operation belongs.
+        /// </summary>
+        private void Run<TResult>(OperationBase operation, Func<TResult> send, Action<TResult> takeIn) where TResult : class
+        {
             Task.Run(() =>
             {
-                List<ChangeSetEntry> results = null;
+                TResult result = null;
                 Exception error = null;
                 try
                 {
-                    results = changeSet.Count == 0 ? new List<ChangeSetEntry>() : this.DomainClient.Submit(changeSet).ToList();
+                    result = send();
                 }
                 catch (Exception e)
                 {
@@ -174,28 +186,11 @@ namespace System.Windows.Ria
                 {
                     lock (this.EntityContainer.SyncRoot)
                     {
-                        if (results != null)
-                        {
-                            foreach (ChangeSetEntry sent in changeSet)
-                            {
-                                ChangeSetEntry saved = results.FirstOrDefault(r => r.Id == sent.Id);
-                                EntitySet entitySet = this.EntityContainer.GetEntitySet(sent.Entity.GetType());
-                                if (sent.Operation == EntityOperationType.Delete)
-                                {
-                                    entitySet.AcceptDeleted(sent.Entity);
-                                }
-                                else
-                                {
-                                    entitySet.AcceptSaved(sent.Entity, saved == null ? null : saved.Entity);
-                                }
-                            }
-                        }
-                        this.isSubmitting = false;
+                        takeIn(result);
                     }
                     operation.Complete(error);
                 });
             });
-            return operation;
         }
 
         /// <summary>Names each entity set after this context's public EntitySet property that holds its type.</summary>

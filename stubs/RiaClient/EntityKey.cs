@@ -3,7 +3,6 @@
 namespace System.Windows.Ria
 {
     using System;
-    using System.Linq;
 
     public sealed class EntityKey
     {
@@ -49,11 +48,6 @@ namespace System.Windows.Ria
                 hash = (hash * 31) + (value == null ? 0 : value.GetHashCode());
             }
             return hash;
-        }
-
-        public override string ToString()
-        {
-            return "{" + string.Join(", ", this.values.Select(v => v == null ? "null" : v.ToString())) + "}";
         }
     }
 }

@@ -17,7 +17,6 @@ namespace System.Windows.Ria.Services
 {
     using System;
     using System.Collections.Generic;
-    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Net;
@@ -26,6 +25,7 @@ namespace System.Windows.Ria.Services
     using System.Windows.Ria;
     using System.Xml;
     using System.Xml.Linq;
+    using RiaWire;
 
     public sealed class WebDomainClient<TContract> : DomainClient where TContract : class
     {
@@ -66,7 +66,7 @@ namespace System.Windows.Ria.Services
         internal override QueryResult<TEntity> Query<TEntity>(EntityQuery<TEntity> query)
         {
             string arguments = string.Join("&", query.Parameters.Select(
-                p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(FormatValue(p.Value) ?? string.Empty)));
+                p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value == null ? string.Empty : WireValue.Format(p.Value))));
             XDocument reply = this.Send("GET", query.QueryName + (arguments.Length == 0 ? string.Empty : "?" + arguments), null);
             List<TEntity> entities = reply.Root.Elements("Entity").Select(e => (TEntity)ReadEntity(typeof(TEntity), e)).ToList();
             return new QueryResult<TEntity>(entities);
@@ -168,10 +168,7 @@ namespace System.Windows.Ria.Services
             XElement element = new XElement(name);
             foreach (PropertyInfo member in Entity.GetDataMembers(entityType))
             {
-                object value = values[member.Name];
-                element.Add(value == null
-                    ? new XElement(member.Name, new XAttribute("nil", "true"))
-                    : new XElement(member.Name, FormatValue(value)));
+                element.Add(WireValue.Element(member.Name, values[member.Name]));
             }
             return element;
         }
@@ -190,8 +187,7 @@ namespace System.Windows.Ria.Services
                     {
                         continue;
                     }
-                    bool isNull = (string)value.Attribute("nil") == "true";
-                    member.SetValue(entity, isNull ? null : ParseValue(value.Value, member.PropertyType), null);
+                    member.SetValue(entity, WireValue.Read(value, member.PropertyType), null);
                 }
             }
             finally
@@ -199,61 +195,6 @@ namespace System.Windows.Ria.Services
                 entity.IsApplyingServerValues = false;
             }
             return entity;
-        }
-
-        private static string FormatValue(object value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            if (value is string)
-            {
-                return (string)value;
-            }
-            if (value is DateTime)
-            {
-                return XmlConvert.ToString((DateTime)value, XmlDateTimeSerializationMode.RoundtripKind);
-            }
-            if (value is bool)
-            {
-                return XmlConvert.ToString((bool)value);
-            }
-            if (value is double)
-            {
-                return XmlConvert.ToString((double)value);
-            }
-            if (value is decimal)
-            {
-                return XmlConvert.ToString((decimal)value);
-            }
-            return Convert.ToString(value, CultureInfo.InvariantCulture);
-        }
-
-        private static object ParseValue(string text, Type type)
-        {
-            Type valueType = Nullable.GetUnderlyingType(type) ?? type;
-            if (valueType == typeof(string))
-            {
-                return text;
-            }
-            if (valueType == typeof(DateTime))
-            {
-                return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind);
-            }
-            if (valueType == typeof(bool))
-            {
-                return XmlConvert.ToBoolean(text);
-            }
-            if (valueType == typeof(double))
-            {
-                return XmlConvert.ToDouble(text);
-            }
-            if (valueType == typeof(decimal))
-            {
-                return XmlConvert.ToDecimal(text);
-            }
-            return Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
         }
     }
 }

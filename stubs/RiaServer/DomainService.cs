@@ -20,16 +20,23 @@ namespace System.Web.DomainServices
             foreach (ChangeSetEntry entry in changeSet.Entries)
             {
                 this.PrepareEntry(entry);
-                try
-                {
-                    entry.Method.Invoke(this, new object[] { entry.Entity });
-                }
-                catch (TargetInvocationException e)
-                {
-                    ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                }
+                Invoke(entry.Method, this, new object[] { entry.Entity });
             }
             this.PersistChangeSet();
+        }
+
+        // Runs a method of a service; an exception it throws comes out as itself, not wrapped by reflection.
+        internal static object Invoke(MethodInfo method, object target, object[] arguments)
+        {
+            try
+            {
+                return method.Invoke(target, arguments);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
         }
 
         internal virtual void PrepareEntry(ChangeSetEntry entry)

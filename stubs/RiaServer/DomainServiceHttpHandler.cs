@@ -25,12 +25,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
 using System.Web.Compilation;
 using System.Web.DomainServices;
-using System.Xml;
 using System.Xml.Linq;
+using RiaWire;
 
 namespace System.Web.Ria
 {
@@ -116,10 +115,10 @@ namespace System.Web.Ria
                 {
                     throw new ArgumentException("The query " + operation + " needs the parameter " + parameters[i].Name + ".");
                 }
-                arguments[i] = EntityValues.Parse(text, parameters[i].ParameterType);
+                arguments[i] = WireValue.Parse(text, parameters[i].ParameterType);
             }
             XElement result = new XElement("QueryResult");
-            foreach (object entity in (IEnumerable)Invoke(method, service, arguments))
+            foreach (object entity in (IEnumerable)DomainService.Invoke(method, service, arguments))
             {
                 result.Add(EntityValues.Write("Entity", entity));
             }
@@ -159,19 +158,6 @@ namespace System.Web.Ria
             return result;
         }
 
-        private static object Invoke(MethodInfo method, object target, object[] arguments)
-        {
-            try
-            {
-                return method.Invoke(target, arguments);
-            }
-            catch (TargetInvocationException e)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
-        }
-
         // The messages of the exception and its inner exceptions (a store error sits inside EF's),
         // leaving out reflection's wrappers.
         private static string Message(Exception e)
@@ -198,17 +184,12 @@ namespace System.Web.Ria
     // An entity's [DataMember] values as XML elements, and back.
     internal static class EntityValues
     {
-        private static readonly XName Nil = "nil";
-
         public static XElement Write(string elementName, object entity)
         {
             XElement element = new XElement(elementName);
             foreach (PropertyInfo property in Members(entity.GetType()))
             {
-                object value = property.GetValue(entity, null);
-                element.Add(value == null
-                    ? new XElement(property.Name, new XAttribute(Nil, "true"))
-                    : new XElement(property.Name, Format(value)));
+                element.Add(WireValue.Element(property.Name, property.GetValue(entity, null)));
             }
             return element;
         }
@@ -225,87 +206,17 @@ namespace System.Web.Ria
                 XElement value = element.Element(property.Name);
                 if (value != null && property.CanWrite)
                 {
-                    property.SetValue(entity, (string)value.Attribute(Nil) == "true" ? null : Parse(value.Value, property.PropertyType), null);
+                    property.SetValue(entity, WireValue.Read(value, property.PropertyType), null);
                 }
             }
             return entity;
         }
 
-        public static object Parse(string text, Type type)
-        {
-            Type valueType = Nullable.GetUnderlyingType(type) ?? type;
-            switch (Type.GetTypeCode(valueType))
-            {
-                case TypeCode.String:
-                    return text;
-                case TypeCode.Boolean:
-                    return XmlConvert.ToBoolean(text);
-                case TypeCode.Byte:
-                    return XmlConvert.ToByte(text);
-                case TypeCode.Int16:
-                    return XmlConvert.ToInt16(text);
-                case TypeCode.Int32:
-                    return XmlConvert.ToInt32(text);
-                case TypeCode.Int64:
-                    return XmlConvert.ToInt64(text);
-                case TypeCode.Single:
-                    return XmlConvert.ToSingle(text);
-                case TypeCode.Double:
-                    return XmlConvert.ToDouble(text);
-                case TypeCode.Decimal:
-                    return XmlConvert.ToDecimal(text);
-                case TypeCode.DateTime:
-                    return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind);
-            }
-            if (valueType == typeof(Guid))
-            {
-                return XmlConvert.ToGuid(text);
-            }
-            throw new NotSupportedException("No text form for values of type " + type.Name + ".");
-        }
-
-        private static string Format(object value)
-        {
-            switch (Type.GetTypeCode(value.GetType()))
-            {
-                case TypeCode.String:
-                    return (string)value;
-                case TypeCode.Boolean:
-                    return XmlConvert.ToString((bool)value);
-                case TypeCode.Byte:
-                    return XmlConvert.ToString((byte)value);
-                case TypeCode.Int16:
-                    return XmlConvert.ToString((short)value);
-                case TypeCode.Int32:
-                    return XmlConvert.ToString((int)value);
-                case TypeCode.Int64:
-                    return XmlConvert.ToString((long)value);
-                case TypeCode.Single:
-                    return XmlConvert.ToString((float)value);
-                case TypeCode.Double:
-                    return XmlConvert.ToString((double)value);
-                case TypeCode.Decimal:
-                    return XmlConvert.ToString((decimal)value);
-                case TypeCode.DateTime:
-                    return XmlConvert.ToString((DateTime)value, XmlDateTimeSerializationMode.RoundtripKind);
-            }
-            return XmlConvert.ToString((Guid)value);
-        }
-
-        // The type's public [DataMember] properties of a type that has a text form (EntityObject's
-        // EntityKey and navigation properties have none).
+        // The type's public [DataMember] properties that have a text form (EntityObject's EntityKey has none).
         private static IEnumerable<PropertyInfo> Members(Type type)
         {
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p =>
-                p.IsDefined(typeof(DataMemberAttribute), true) && p.GetIndexParameters().Length == 0 && HasTextForm(p.PropertyType));
-        }
-
-        private static bool HasTextForm(Type type)
-        {
-            Type valueType = Nullable.GetUnderlyingType(type) ?? type;
-            return valueType == typeof(string) || valueType == typeof(bool) || valueType == typeof(byte) || valueType == typeof(short)
-                || valueType == typeof(int) || valueType == typeof(long) || valueType == typeof(float) || valueType == typeof(double)
-                || valueType == typeof(decimal) || valueType == typeof(DateTime) || valueType == typeof(Guid);
+                p.IsDefined(typeof(DataMemberAttribute), true) && p.GetIndexParameters().Length == 0 && WireValue.HasTextForm(p.PropertyType));
         }
     }
 }

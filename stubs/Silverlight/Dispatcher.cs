@@ -75,30 +75,6 @@ namespace System.Windows.Threading
             this.dispatcher.BeginInvoke(() => d(state));
         }
 
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            if (Dispatcher.Current == this.dispatcher)
-            {
-                d(state);
-                return;
-            }
-            using (ManualResetEvent done = new ManualResetEvent(false))
-            {
-                this.dispatcher.BeginInvoke(() =>
-                {
-                    try
-                    {
-                        d(state);
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                done.WaitOne();
-            }
-        }
-
         public override SynchronizationContext CreateCopy()
         {
             return this;
