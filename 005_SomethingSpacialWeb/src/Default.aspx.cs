@@ -16,11 +16,13 @@ namespace SomethingSpacial.Web
             // Get the RSS Feed from the Server Settings
             System.Net.WebRequest myRequest = System.Net.WebRequest.Create(
             System.Configuration.ConfigurationManager.AppSettings["DefaultNewsRSS"].ToString());
-            System.Net.WebResponse myResponse = myRequest.GetResponse();
-            System.IO.Stream rssStream = myResponse.GetResponseStream();
             System.Xml.XmlDocument rssDoc = new System.Xml.XmlDocument();
             rssDoc.XmlResolver = null;
-            rssDoc.Load(rssStream);
+            using (System.Net.WebResponse myResponse = myRequest.GetResponse())
+            using (System.IO.Stream rssStream = myResponse.GetResponseStream())
+            {
+                rssDoc.Load(rssStream);
+            }
 
             // Parse the results
             System.Xml.XmlNodeList rssItems = rssDoc.SelectNodes("rss/channel/item");
@@ -41,7 +43,7 @@ namespace SomethingSpacial.Web
                 rssNode = rssItems.Item(i).SelectSingleNode("description");
                 description = rssNode != null ? rssNode.InnerText : "";
 
-                RenderedRSSHTML += "<p><b><a href='" + link + "' target='new'>" + title + "</a></b><br/>" + description + "</p>";
+                RenderedRSSHTML += "<p><b><a href='" + HttpUtility.HtmlEncode(link) + "' target='new'>" + HttpUtility.HtmlEncode(title) + "</a></b><br/>" + HttpUtility.HtmlEncode(description) + "</p>";
             }
         }
     }

@@ -18,8 +18,11 @@ namespace SomethingSpacial.Web
             {
                 string url = Request["ServicePath"];
                 Uri serviceUri;
+                // Only documents from the host of the site's news feed are passed on.
+                Uri feedUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["DefaultNewsRSS"]);
                 if (!Uri.TryCreate(url, UriKind.Absolute, out serviceUri)
-                    || (serviceUri.Scheme != Uri.UriSchemeHttp && serviceUri.Scheme != Uri.UriSchemeHttps))
+                    || (serviceUri.Scheme != Uri.UriSchemeHttp && serviceUri.Scheme != Uri.UriSchemeHttps)
+                    || Uri.Compare(serviceUri, feedUri, UriComponents.SchemeAndServer, UriFormat.Unescaped, StringComparison.OrdinalIgnoreCase) != 0)
                 {
                     return;
                 }
@@ -39,6 +42,7 @@ namespace SomethingSpacial.Web
             }
             catch (Exception)
             {
+                Response.StatusCode = 502;
             }
 
         }
