@@ -57,7 +57,8 @@ namespace System.Data.Services.Client.Protocol
             // If we encounter an early error in a changeset after executed requests inside the changeset,
             // we treat the whole changeset (and the entire batch) as if it contained that single error.
             // So in this case, we'll have 1 response but 3 requests, for example.
-            if (responses.Count != request.Requests.Count())
+            AtomResponse singleError = responses.Count == 1 ? responses[0] as AtomResponse : null;
+            if (responses.Count != request.Requests.Count() && (singleError == null || singleError.Error == null))
             {
                 throw new InvalidOperationException();
             }
@@ -85,13 +86,14 @@ namespace System.Data.Services.Client.Protocol
 
             AtomChangeSetRequest changeSet = request as AtomChangeSetRequest;
 
-            if (changeSet != null)
+            // A change set that failed early is answered by a single application/http part: its error.
+            if (changeSet != null && responseHeaders["Content-Type"] != RequestUtility.MimeApplicationHttp)
             {
                 return ReadChangeSetResponseBody(changeSet, responseHeaders, reader);
             }
             else
             {
-                AtomRequest singleRequest = request as AtomRequest;
+                AtomRequest singleRequest = changeSet != null ? changeSet.Requests.First() : request as AtomRequest;
                 if (singleRequest != null)
                 {
                     // A single operation has a second header block, the embedded HTTP status line

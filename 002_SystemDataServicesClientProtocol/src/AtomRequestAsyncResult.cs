@@ -20,6 +20,9 @@ namespace System.Data.Services.Client.Protocol
         /// <summary>Only access through Complete() and IsCompleted.</summary>
         private bool _completed;
 
+        /// <summary>Error raised while the request was sent, if any.</summary>
+        private Exception _error;
+
         /// <summary>Inner async result.</summary>
         private IAsyncResult _innerAsyncResult;
 
@@ -76,6 +79,15 @@ namespace System.Data.Services.Client.Protocol
             get { return this._request; }
         }
 
+        /// <summary>Error raised while the request was sent; EndGetResponse throws it.</summary>
+        public Exception Error
+        {
+            [DebuggerStepThrough]
+            get { return this._error; }
+            [DebuggerStepThrough]
+            set { this._error = value; }
+        }
+
         /// <summary>Inner async result, for I/O tracking.</summary>
         public IAsyncResult InnerAsyncResult
         {
@@ -105,8 +117,11 @@ namespace System.Data.Services.Client.Protocol
             }
             this._completed = true;
             // The callback is invoked after the flag is set, so IsCompleted is already true inside
-            // it; a null callback makes this throw.
-            this._callback(this);
+            // it; without a callback the caller polls IsCompleted.
+            if (this._callback != null)
+            {
+                this._callback(this);
+            }
         }
 
         #endregion

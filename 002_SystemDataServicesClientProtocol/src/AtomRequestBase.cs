@@ -134,6 +134,11 @@ namespace System.Data.Services.Client.Protocol
                 throw new InvalidOperationException();
             }
 
+            if (atomResult.Error != null)
+            {
+                throw atomResult.Error;
+            }
+
             try
             {
                 var response = (HttpWebResponse)atomResult.Request.EndGetResponse(atomResult.InnerAsyncResult);
@@ -158,9 +163,19 @@ namespace System.Data.Services.Client.Protocol
             atomResult.InnerAsyncResult = asyncResult;
             HttpWebRequest request = atomResult.Request;
 
-            using (Stream poststream = request.EndGetRequestStream(asyncResult))
+            try
             {
-                this.WriteRequest(request, poststream);
+                using (Stream poststream = request.EndGetRequestStream(asyncResult))
+                {
+                    this.WriteRequest(request, poststream);
+                }
+            }
+            catch (Exception e)
+            {
+                // The send failed: complete with its error, which EndGetResponse throws.
+                atomResult.Error = e;
+                atomResult.Complete();
+                return;
             }
 
             atomResult.InnerAsyncResult = request.BeginGetResponse(GetResponseCallback, atomResult);

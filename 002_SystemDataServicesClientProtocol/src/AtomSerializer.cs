@@ -320,6 +320,8 @@ namespace System.Data.Services.Client.Protocol {
                 Type knownType = ClientConvert.GetKnownType(typeName);
 
                 if (knownType != null) {
+                    // Read moves past a self-closing element, onto what follows it.
+                    bool isEmptyElement = reader.IsEmptyElement;
                     // Read text within element
                     VerifyRead(reader.Read());
                     if (reader.NodeType == XmlNodeType.Text) {
@@ -330,8 +332,16 @@ namespace System.Data.Services.Client.Protocol {
                         // Read to next sibling (Read property)
                         reader.ReadToNextSibling();
                     }
+                    else if (ClientConvert.GetEdmTypeName(desiredReturnType ?? knownType) != null) {
+                        // A primitive property with no text holds the empty value.
+                        value = DeserializeValue(String.Empty, desiredReturnType ?? knownType);
+                        if (!isEmptyElement) {
+                            // Read to next sibling (Read property)
+                            reader.ReadToNextSibling();
+                        }
+                    }
                     else {
-                        // A known type with no text content is read as a collection of "element"
+                        // A collection with no text content is read from its "element"
                         // children. An empty element ends up as an empty array.
                         List<object> items = new List<object>();
                         while (reader.Name == "element") {
@@ -517,8 +527,8 @@ namespace System.Data.Services.Client.Protocol {
             // value is written as a complex object only if the subclass calls its type complex.
             bool shouldWriteRawTypeName = true;
 
-            // A null type, used for null method parameters, writes no start element here. The null
-            // attribute and end element below then land on the enclosing element.
+            // A null type, used for null method parameters, writes the element with no type
+            // attribute, and the null attribute below goes on it.
             if (propertyType != null) {
                 Type elementType = ClientConvert.GetElementType(propertyType);
                 // Entity-typed and entity-collection properties are left out of content, because
@@ -538,6 +548,9 @@ namespace System.Data.Services.Client.Protocol {
                         xmlWriter.WriteAttributeString(DataWebMetadataNamespacePrefix, "type", DataWebMetadataNamespace, typeName);
                     }
                 }
+            }
+            else {
+                xmlWriter.WriteStartElement(DataWebNamespacePrefix, propertyName, DataServicesNamespace);
             }
 
             if (propertyValue == null) {

@@ -51,9 +51,9 @@ namespace System.Data.Services.Client.Protocol
                 return XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.RoundtripKind);
             }
 
-            // Uses the current culture, so decimal separators in the input follow the machine
-            // settings, unlike the XML DateTime path.
-            return Convert.ChangeType(value, targetType, CultureInfo.CurrentCulture);
+            // Wire values are culture-invariant, so decimal separators do not follow the machine
+            // settings.
+            return Convert.ChangeType(value, targetType, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Determines whether or not this type can be treated as a default (the default string representatin is appropriate)</summary>
