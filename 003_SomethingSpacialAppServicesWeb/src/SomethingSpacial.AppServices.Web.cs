@@ -53,7 +53,7 @@ namespace SomethingSpacial.AppServices.Web {
         private string _zipCode;
         
         /// <summary>
-        /// Holds the password used for the confirmation check. It has no DataMemberAttribute, so it
+        /// Holds the password used for the confirmation check; the Password setter keeps it. It has no DataMemberAttribute, so it
         /// is never serialized to the service.
         /// </summary>
         private string _actualPassword;
@@ -310,6 +310,7 @@ namespace SomethingSpacial.AppServices.Web {
                     this.ValidateProperty("Password", value);
                     this.RaiseDataMemberChanging("Password");
                     this._password = value;
+                    this.ActualPassword = value;
                     this.RaiseDataMemberChanged("Password");
                 }
             }
