@@ -15,9 +15,9 @@ namespace SomethingSpacialSpeakerNotifier
         int _FeedbacksTimerOffset;
         int _FeedbacksNotifierTimerOffset;
         /// <summary>
-        /// Static, so every SpeakerNotifier instance adds to and reads the same collection.
+        /// Each SpeakerNotifier instance loads into and reads its own collection.
         /// </summary>
-        static ObservableCollection<EventFeedbackExtended> EventFeedbackCol = new ObservableCollection<EventFeedbackExtended>();
+        ObservableCollection<EventFeedbackExtended> EventFeedbackCol = new ObservableCollection<EventFeedbackExtended>();
         DispatcherTimer myDispatcherTimer;
         DispatcherTimer dtNotifier;
         LoadOperation LoadEventFeedbacks;
@@ -173,9 +173,11 @@ namespace SomethingSpacialSpeakerNotifier
 
         void LoadNewEventFeedbacks_Completed(object sender, EventArgs e)
         {
-            if (LoadNewEventFeedbacks.IsComplete)
+            // The sender is the load that completed; the field may hold a later one.
+            LoadOperation loadNewEventFeedbacks = (LoadOperation)sender;
+            if (loadNewEventFeedbacks.IsComplete)
             {
-                foreach (Entity ent in LoadNewEventFeedbacks.Entities)
+                foreach (Entity ent in loadNewEventFeedbacks.Entities)
                 {
 
                     EventFeedback efb = ent as EventFeedback;
