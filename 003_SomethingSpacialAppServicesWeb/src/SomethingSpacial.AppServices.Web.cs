@@ -53,8 +53,8 @@ namespace SomethingSpacial.AppServices.Web {
         private string _zipCode;
         
         /// <summary>
-        /// Holds the password used for the confirmation check; the Password setter keeps it. It has no DataMemberAttribute, so it
-        /// is never serialized to the service.
+        /// Holds the password used for the confirmation check; the Password setter keeps it. It
+        /// has no DataMemberAttribute, so it is never serialized to the service.
         /// </summary>
         private string _actualPassword;
         
