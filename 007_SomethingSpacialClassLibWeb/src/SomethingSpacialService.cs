@@ -36,7 +36,7 @@ namespace SomethingSpacialClassLib.Web
         {
             if ((currentEvents.EntityState == EntityState.Detached))
             {
-                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentEvents, this.ChangeSet.GetOriginal(currentEvents));
+                this.ObjectContext.AttachAsModified(currentEvents, this.ChangeSet.GetOriginal(currentEvents));
             }
         }
 
@@ -63,7 +63,7 @@ namespace SomethingSpacialClassLib.Web
         {
             if ((currentLocations.EntityState == EntityState.Detached))
             {
-                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentLocations, this.ChangeSet.GetOriginal(currentLocations));
+                this.ObjectContext.AttachAsModified(currentLocations, this.ChangeSet.GetOriginal(currentLocations));
             }
         }
 
@@ -90,7 +90,7 @@ namespace SomethingSpacialClassLib.Web
         {
             if ((currentSponsors.EntityState == EntityState.Detached))
             {
-                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentSponsors, this.ChangeSet.GetOriginal(currentSponsors));
+                this.ObjectContext.AttachAsModified(currentSponsors, this.ChangeSet.GetOriginal(currentSponsors));
             }
         }
 
@@ -122,7 +122,7 @@ namespace SomethingSpacialClassLib.Web
         {
             if ((currentUserGroups.EntityState == EntityState.Detached))
             {
-                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentUserGroups, this.ChangeSet.GetOriginal(currentUserGroups));
+                this.ObjectContext.AttachAsModified(currentUserGroups, this.ChangeSet.GetOriginal(currentUserGroups));
             }
         }
 
@@ -169,7 +169,7 @@ namespace SomethingSpacialClassLib.Web
         {
             if ((currentEventFeedbacks.EntityState == EntityState.Detached))
             {
-                ObjectContextExtensions.AttachAsModified(this.ObjectContext, currentEventFeedbacks, this.ChangeSet.GetOriginal(currentEventFeedbacks));
+                this.ObjectContext.AttachAsModified(currentEventFeedbacks, this.ChangeSet.GetOriginal(currentEventFeedbacks));
             }
         }
 
