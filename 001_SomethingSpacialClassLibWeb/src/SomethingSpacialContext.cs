@@ -34,7 +34,7 @@ namespace SomethingSpacialClassLib.Web
         /// Initializes a new instance of the <see cref="SomethingSpacialContext"/> class for the specified domain client.
         /// </summary>
         /// <param name="domainClient">
-        /// Client for DomainService &lt;see cref="SomethingSpacialClassLib.Web.SomethingSpacialDomainService"/&gt;.
+        /// Client for DomainService &lt;see cref="SomethingSpacialClassLib.Web.SomethingSpacialService"/&gt;.
         /// </param>
         public SomethingSpacialContext(System.Windows.Ria.Services.DomainClient domainClient) : 
                 base(domainClient)
@@ -128,9 +128,8 @@ namespace SomethingSpacialClassLib.Web
             // checks the arguments against this method's parameters before any request is built.
             this.ValidateMethod("GetAllEventFeedbacksQuery", parameters);
             // In CreateQuery, false marks the query as free of side effects, and true lets callers
-            // compose it further, for example with Where or OrderBy, before loading. The cast only
-            // restates the query type.
-            return ((EntityQuery<EventFeedback>)(this.CreateQuery<EventFeedback>("GetAllEventFeedbacks", parameters, false, true)));
+            // compose it further, for example with Where or OrderBy, before loading.
+            return this.CreateQuery<EventFeedback>("GetAllEventFeedbacks", parameters, false, true);
         }
         
         /// <summary>
@@ -146,7 +145,7 @@ namespace SomethingSpacialClassLib.Web
             this.ValidateMethod("GetAllEventFeedbacksFromIdQuery", parameters);
             // This is sent as the GetAllEventFeedbacksFromId operation: a composable query without
             // side effects.
-            return ((EntityQuery<EventFeedback>)(this.CreateQuery<EventFeedback>("GetAllEventFeedbacksFromId", parameters, false, true)));
+            return this.CreateQuery<EventFeedback>("GetAllEventFeedbacksFromId", parameters, false, true);
         }
         
         /// <summary>
@@ -157,7 +156,7 @@ namespace SomethingSpacialClassLib.Web
             // Null parameters stand for an operation that takes no arguments. Passing an empty
             // dictionary would not be the same as what is passed here.
             this.ValidateMethod("GetEventFeedbacksQuery", null);
-            return ((EntityQuery<EventFeedback>)(this.CreateQuery<EventFeedback>("GetEventFeedbacks", null, false, true)));
+            return this.CreateQuery<EventFeedback>("GetEventFeedbacks", null, false, true);
         }
         
         /// <summary>
@@ -169,7 +168,7 @@ namespace SomethingSpacialClassLib.Web
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("EventID", EventID);
             this.ValidateMethod("GetEventFeedbacksLatestQuery", parameters);
-            return ((EntityQuery<EventFeedback>)(this.CreateQuery<EventFeedback>("GetEventFeedbacksLatest", parameters, false, true)));
+            return this.CreateQuery<EventFeedback>("GetEventFeedbacksLatest", parameters, false, true);
         }
         
         /// <summary>
@@ -182,7 +181,7 @@ namespace SomethingSpacialClassLib.Web
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("EventFeedbackID", EventFeedbackID);
             this.ValidateMethod("GetEventFeedbacksNextQuery", parameters);
-            return ((EntityQuery<EventFeedback>)(this.CreateQuery<EventFeedback>("GetEventFeedbacksNext", parameters, false, true)));
+            return this.CreateQuery<EventFeedback>("GetEventFeedbacksNext", parameters, false, true);
         }
         
         /// <summary>
@@ -192,7 +191,7 @@ namespace SomethingSpacialClassLib.Web
         {
             // A parameterless query. Composition and loading are left to the caller.
             this.ValidateMethod("GetEventLatestQuery", null);
-            return ((EntityQuery<Event>)(this.CreateQuery<Event>("GetEventLatest", null, false, true)));
+            return this.CreateQuery<Event>("GetEventLatest", null, false, true);
         }
         
         /// <summary>
@@ -202,7 +201,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetEventsQuery", null);
             // Composable, so callers can filter or page the events before the request is sent.
-            return ((EntityQuery<Event>)(this.CreateQuery<Event>("GetEvents", null, false, true)));
+            return this.CreateQuery<Event>("GetEvents", null, false, true);
         }
         
         /// <summary>
@@ -212,7 +211,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetEventsPreviousQuery", null);
             // Like GetEvents, this takes no arguments and is composable.
-            return ((EntityQuery<Event>)(this.CreateQuery<Event>("GetEventsPrevious", null, false, true)));
+            return this.CreateQuery<Event>("GetEventsPrevious", null, false, true);
         }
         
         /// <summary>
@@ -222,7 +221,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetJobsQuery", null);
             // Neither validation nor the query takes any parameters.
-            return ((EntityQuery<Job>)(this.CreateQuery<Job>("GetJobs", null, false, true)));
+            return this.CreateQuery<Job>("GetJobs", null, false, true);
         }
         
         /// <summary>
@@ -232,7 +231,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetLocationsQuery", null);
             // Results are merged into the Locations set when the caller loads them.
-            return ((EntityQuery<Location>)(this.CreateQuery<Location>("GetLocations", null, false, true)));
+            return this.CreateQuery<Location>("GetLocations", null, false, true);
         }
         
         /// <summary>
@@ -242,7 +241,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetSponsorsQuery", null);
             // Loaded sponsors are tracked by SPN_Id in the Sponsors set.
-            return ((EntityQuery<Sponsor>)(this.CreateQuery<Sponsor>("GetSponsors", null, false, true)));
+            return this.CreateQuery<Sponsor>("GetSponsors", null, false, true);
         }
         
         /// <summary>
@@ -252,7 +251,7 @@ namespace SomethingSpacialClassLib.Web
         {
             this.ValidateMethod("GetUserGroupsQuery", null);
             // Loaded groups are tracked by UG_Id.
-            return ((EntityQuery<UserGroup>)(this.CreateQuery<UserGroup>("GetUserGroups", null, false, true)));
+            return this.CreateQuery<UserGroup>("GetUserGroups", null, false, true);
         }
         
         /// <summary>
@@ -263,7 +262,7 @@ namespace SomethingSpacialClassLib.Web
             this.ValidateMethod("GetUserGroupsFirstQuery", null);
             // Passes no parameters. How the returned groups are chosen is left entirely to the
             // server operation.
-            return ((EntityQuery<UserGroup>)(this.CreateQuery<UserGroup>("GetUserGroupsFirst", null, false, true)));
+            return this.CreateQuery<UserGroup>("GetUserGroupsFirst", null, false, true);
         }
         
         /// <summary>
