@@ -32,7 +32,7 @@ public class Bitmap
         {
             Width = rect.Width,
             Height = rect.Height,
-            Offset = (this.Width *rect.Y+ rect.X) * this.BytesPerPixel,
+            Offset = (this.Width * rect.Y + rect.X) * this.BytesPerPixel,
             Buffer = this.Buffer,
             Stride = this.Width * this.BytesPerPixel
         };

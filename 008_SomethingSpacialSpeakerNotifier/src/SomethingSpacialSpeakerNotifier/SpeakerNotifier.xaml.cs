@@ -85,7 +85,7 @@ namespace SomethingSpacialSpeakerNotifier
                     EventFeedbackCol.Add(efbExt);
                     // LastFeedbackID keeps the highest EFB_ID seen, whatever order the entities
                     // arrive in. It stays 0 when the event has no feedback yet.
-                    if ((int)LastFeedbackID < (int)efbExt.EFB_ID)
+                    if (LastFeedbackID < efbExt.EFB_ID)
                     {
                         LastFeedbackID = efbExt.EFB_ID;
                     }
@@ -192,7 +192,7 @@ namespace SomethingSpacialSpeakerNotifier
                         EFB_ID = efb.EFB_ID
                     };
                     EventFeedbackCol.Add(efbExt);
-                    if ((int)LastFeedbackID < (int)efbExt.EFB_ID)
+                    if (LastFeedbackID < efbExt.EFB_ID)
                     {
                         LastFeedbackID = efbExt.EFB_ID;
                     }
