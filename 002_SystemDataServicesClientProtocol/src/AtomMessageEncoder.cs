@@ -128,7 +128,7 @@ namespace System.Data.Services.Client.Protocol
                 {
                     // The first header block is the MIME part header and is discarded; only the
                     // embedded HTTP headers that follow are used.
-                    var httpHeaders = RequestUtility.ReadHeaders(changesetResponseReader);
+                    var partHeaders = RequestUtility.ReadHeaders(changesetResponseReader);
                     var responseHeaders = RequestUtility.ReadHeaders(changesetResponseReader);
 
                     // Change-set responses may come back in any order, so each is matched to its

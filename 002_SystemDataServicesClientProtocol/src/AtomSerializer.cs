@@ -380,10 +380,10 @@ namespace System.Data.Services.Client.Protocol {
         /// Only a Stream has a known length. Any other value returns -1, meaning unknown.
         /// </summary>
         public virtual long GetObjectContentLength(object value) {
-            Stream valueAsBytes = value as Stream;
-            if (valueAsBytes != null)  // Stream
+            Stream valueAsStream = value as Stream;
+            if (valueAsStream != null)
             {
-                return valueAsBytes.Length;
+                return valueAsStream.Length;
             }
             else
                 return -1;
@@ -488,8 +488,7 @@ namespace System.Data.Services.Client.Protocol {
             }
         }
         protected virtual void WriteEntityProperties(XmlWriter xmlWriter, EntityDescriptor entityDesc) {
-            var obj = entityDesc.Entity;
-            WriteObjectProperties(xmlWriter, obj);
+            WriteObjectProperties(xmlWriter, entityDesc.Entity);
         }
         protected virtual void WritePropertyValue(XmlWriter xmlWriter, object propertyValue, bool isSimpleValue) {
             if (isSimpleValue) {

@@ -85,8 +85,7 @@ namespace System.Data.Services.Client.Protocol
 
             foreach (string name in request.Headers)
             {
-                var value = request.Headers[name];
-                req.Headers[name] = value;
+                req.Headers[name] = request.Headers[name];
             }
 
             return req;
@@ -225,7 +224,7 @@ namespace System.Data.Services.Client.Protocol
         {
             var headers = new Dictionary<string, string>();
             string line;
-            string result;
+            string value;
             int pos;
             while ((line = reader.ReadLine()) != null && line.Length > 0)
             {
@@ -240,9 +239,9 @@ namespace System.Data.Services.Client.Protocol
                 }
                 else
                 {
-                    result = line.Substring(pos + 1);
+                    value = line.Substring(pos + 1);
                     // A later header with the same name overwrites an earlier one.
-                    headers[line.Substring(0, pos)] = result.TrimStart();
+                    headers[line.Substring(0, pos)] = value.TrimStart();
                 }
             }
 
