@@ -1,5 +1,5 @@
 #!/bin/bash
-# Serves the web site (005_SomethingSpacialWeb/src, built with `dotnet build`) on http://127.0.0.1:PORT/
+# Serves the web site (SomethingSpacial.Web, built with `dotnet build`) on http://127.0.0.1:PORT/
 # through nginx and fastcgi-mono-server4. Usage: ./start.sh [PORT]  (default: $PORT, else 8080);
 # FastCGI listens on 127.0.0.1:$FASTCGI_PORT (default PORT+1000).
 # DEFAULT_NEWS_RSS, when set, becomes the site's DefaultNewsRSS setting. Stop it with ./stop.sh [PORT].
@@ -7,13 +7,13 @@ set -e
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 PORT="${1:-${PORT:-8080}}"
 FASTCGI_PORT="${FASTCGI_PORT:-$((PORT + 1000))}"
-SITE="$ROOT/005_SomethingSpacialWeb/src"
+SITE="$ROOT/SomethingSpacial.Web"
 RUN="$ROOT/.run/$PORT"
 mkdir -p "$RUN/tmp" "$SITE/App_Data"
 
 # The database is made from the schema when it is missing.
 if [ ! -s "$SITE/App_Data/SomethingSpacial.db" ]; then
-    sqlite3 "$SITE/App_Data/SomethingSpacial.db" < "$ROOT/007_SomethingSpacialClassLibWeb/src/SomethingSpacial.sql"
+    sqlite3 "$SITE/App_Data/SomethingSpacial.db" < "$ROOT/SomethingSpacialClassLib.Web/SomethingSpacial.sql"
 fi
 if [ -n "$DEFAULT_NEWS_RSS" ]; then
     printf '<appSettings>\n  <add key="DefaultNewsRSS" value="%s" />\n</appSettings>\n' "$DEFAULT_NEWS_RSS" > "$SITE/App_Data/Settings.config"

@@ -21,8 +21,8 @@ namespace SomethingSpacial.Tests
     [Collection("site")]
     public class ClientAppTests
     {
-        const string Notifier = "008_SomethingSpacialSpeakerNotifier/bin/Debug/net48/SomethingSpacialSpeakerNotifier.dll";
-        const string MainApp = "004_SomethingSpacial/bin/Debug/net48/SomethingSpacial.dll";
+        const string Notifier = "SomethingSpacialSpeakerNotifier/bin/Debug/net48/SomethingSpacialSpeakerNotifier.dll";
+        const string MainApp = "SomethingSpacial/bin/Debug/net48/SomethingSpacial.dll";
         readonly SiteFixture site;
         readonly string tag = "app" + DomainServiceTests.NewEventId();
 
