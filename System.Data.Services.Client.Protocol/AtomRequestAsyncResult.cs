@@ -66,8 +66,8 @@ namespace System.Data.Services.Client.Protocol
         /// <summary>Always false - maintained by the inner result.</summary>
         public bool CompletedSynchronously
         {
-            // Completion is always reported through the callback, never inline, so this is always
-            // false.
+            // Completion is always reported later, through the callback or IsCompleted, never
+            // inline, so this is always false.
             [DebuggerStepThrough]
             get { return false; }
         }
