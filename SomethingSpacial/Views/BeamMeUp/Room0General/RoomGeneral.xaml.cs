@@ -3,7 +3,6 @@ namespace SomethingSpacial.Views.BeamMeUp.Room0General
     using System.Windows;
     using System.Windows.Controls;
 
-
     public partial class RoomGeneral : UserControl
     {
         public RoomGeneral()
