@@ -65,8 +65,7 @@ namespace System.Data.Services.Client.Protocol
 
             // The batch result always gets an empty header collection; the HTTP headers of the
             // outer response are not copied into it.
-            WebHeaderCollection headers = new WebHeaderCollection();
-            return new AtomBatchResponse(headers, responses);
+            return new AtomBatchResponse(new WebHeaderCollection(), responses);
         }
 
         /// <summary>

@@ -311,11 +311,10 @@ namespace System.Data.Services.Client.Protocol {
                 return null;
             } else {
                 object value = null;
-                string typeName = String.Empty;
 
                 // A missing type attribute gives a null name. Whether that maps to a known type is
                 // decided by ClientConvert.GetKnownType.
-                typeName = reader.GetAttribute("type", DataWebMetadataNamespace);
+                string typeName = reader.GetAttribute("type", DataWebMetadataNamespace);
 
                 Type knownType = ClientConvert.GetKnownType(typeName);
 

@@ -224,7 +224,6 @@ namespace System.Data.Services.Client.Protocol
         {
             var headers = new Dictionary<string, string>();
             string line;
-            string value;
             int pos;
             while ((line = reader.ReadLine()) != null && line.Length > 0)
             {
@@ -239,9 +238,8 @@ namespace System.Data.Services.Client.Protocol
                 }
                 else
                 {
-                    value = line.Substring(pos + 1);
                     // A later header with the same name overwrites an earlier one.
-                    headers[line.Substring(0, pos)] = value.TrimStart();
+                    headers[line.Substring(0, pos)] = line.Substring(pos + 1).TrimStart();
                 }
             }
 
